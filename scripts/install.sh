@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs the Debian packages that the build, the tests and the start need:
-# Mono with Windows Forms, Xvfb, and espeak-ng and sox for the stand-in's speech.
+# Mono with Windows Forms, Xvfb, a Japanese font, and espeak-ng and sox for the stand-in's speech.
 set -e
 export DEBIAN_FRONTEND=noninteractive
 apt-get update
