@@ -384,8 +384,13 @@ namespace WindowsFormsApplication1
                 try
                 {
                     // Reads the CSV as Shift_JIS. The reader stays open across clicks and is
-                    // closed only when the rows run out or a row is malformed.
+                    // closed when the rows run out, a row is malformed or another CSV is opened.
+                    StreamReader old_file = this.csv_file;
                     this.csv_file = new StreamReader(dialog.FileName, Encoding.GetEncoding("shift_jis"));
+                    if (old_file != null)
+                    {
+                        old_file.Close();
+                    }
                     if (this.csv_file != null)
                     {
                         this.read_csv();

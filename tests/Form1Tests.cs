@@ -215,6 +215,19 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void LoadingAnotherCsvClosesTheFirst()
+        {
+            File.WriteAllText("first.csv", "こんにちは,one.wav\r\nさようなら,two.wav\r\n", Encoding.GetEncoding("shift_jis"));
+            File.WriteAllText("second.csv", "おはよう,three.wav\r\n", Encoding.GetEncoding("shift_jis"));
+            this.Start();
+            this.chosenFile = Path.GetFullPath("first.csv");
+            this.Click("button2", () => this.Get<TextBox>("textPath").Text == "one.wav");
+            this.chosenFile = Path.GetFullPath("second.csv");
+            this.Click("button2", () => this.Get<TextBox>("textPath").Text == "three.wav");
+            new FileStream("first.csv", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+
+        [Fact]
         public void CsvRowWithoutACommaEndsTheBatch()
         {
             File.WriteAllText("rows.csv", "こんにちは\r\n", Encoding.GetEncoding("shift_jis"));
