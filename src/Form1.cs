@@ -299,8 +299,7 @@ namespace WindowsFormsApplication1
             };
             try
             {
-                byte[] buffer = await client.GetVoiceAsync(text);
-                byte[] buffer2 = buffer;
+                byte[] voice = await client.GetVoiceAsync(text);
                 // The inner catch covers local writing and playback errors, while the outer catch
                 // covers errors from the web request.
                 try
@@ -310,44 +309,44 @@ namespace WindowsFormsApplication1
                         // Reads the little-endian 32-bit field at byte 28 of the WAV header (the
                         // byte rate) so the silence length can be sized in bytes. Example: a rate
                         // of 32000 bytes per second with an offset of 250 ms gives 8000 bytes.
-                        int num = ((buffer2[0x1c] | (buffer2[0x1d] << 8)) | (buffer2[30] << 0x10)) | (buffer2[0x1f] << 0x18);
+                        int byte_rate = ((voice[0x1c] | (voice[0x1d] << 8)) | (voice[30] << 0x10)) | (voice[0x1f] << 0x18);
                         // Multiplies before dividing so that short offsets are not truncated to
                         // zero; a large offset times a large byte rate can overflow int.
-                        int num2 = (this.time_offset * num) / 0x3e8;
+                        int silence_size = (this.time_offset * byte_rate) / 0x3e8;
                         // A new byte array is all zeros, which plays as silence for signed 16-bit
                         // PCM data.
-                        byte[] buffer3 = new byte[num2];
+                        byte[] silence = new byte[silence_size];
                         // The RIFF size at bytes 4..7 counts everything after its own 8 bytes, so
                         // it grows by exactly the inserted silence.
-                        int num3 = (buffer2.Length + num2) - 8;
-                        buffer2[4] = (byte)(num3 & 0xff);
-                        buffer2[5] = (byte)((num3 >> 8) & 0xff);
-                        buffer2[6] = (byte)((num3 >> 0x10) & 0xff);
-                        buffer2[7] = (byte)((num3 >> 0x18) & 0xff);
+                        int chunk_size = (voice.Length + silence_size) - 8;
+                        voice[4] = (byte)(chunk_size & 0xff);
+                        voice[5] = (byte)((chunk_size >> 8) & 0xff);
+                        voice[6] = (byte)((chunk_size >> 0x10) & 0xff);
+                        voice[7] = (byte)((chunk_size >> 0x18) & 0xff);
                         // Derives the data chunk size written at bytes 40..43 by subtracting a
                         // fixed 0x76 from the RIFF size. This assumes a fixed header layout in the
                         // service response.
-                        num3 -= 0x76;
-                        buffer2[40] = (byte)(num3 & 0xff);
-                        buffer2[0x29] = (byte)((num3 >> 8) & 0xff);
-                        buffer2[0x2a] = (byte)((num3 >> 0x10) & 0xff);
-                        buffer2[0x2b] = (byte)((num3 >> 0x18) & 0xff);
+                        chunk_size -= 0x76;
+                        voice[40] = (byte)(chunk_size & 0xff);
+                        voice[0x29] = (byte)((chunk_size >> 8) & 0xff);
+                        voice[0x2a] = (byte)((chunk_size >> 0x10) & 0xff);
+                        voice[0x2b] = (byte)((chunk_size >> 0x18) & 0xff);
                         FileStream stream = File.Create(file_path);
                         // The order of the writes matters: the 44-byte header first, then the
                         // silence, then the original samples, so the silence sits at the start of
                         // the audio.
-                        stream.Write(buffer2, 0, 0x2c);
-                        stream.Write(buffer3, 0, num2);
-                        stream.Write(buffer2, 0x2c, buffer2.Length - 0x2c);
+                        stream.Write(voice, 0, 0x2c);
+                        stream.Write(silence, 0, silence_size);
+                        stream.Write(voice, 0x2c, voice.Length - 0x2c);
                         stream.Close();
                     }
                     else
                     {
-                        File.WriteAllBytes(file_path, buffer2);
+                        File.WriteAllBytes(file_path, voice);
                     }
                     // A response of 1000 bytes or less is treated as a failed conversion, even
                     // though the file has already been written.
-                    if (buffer2.Length <= 0x3e8)
+                    if (voice.Length <= 0x3e8)
                     {
                         MessageBox.Show("音声ファイル変換に失敗しました。", MESSAGE_HEADER);
                     }
