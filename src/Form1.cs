@@ -309,10 +309,10 @@ namespace WindowsFormsApplication1
                         // Reads the little-endian 32-bit field at byte 28 of the WAV header (the
                         // byte rate) so the silence length can be sized in bytes. Example: a rate
                         // of 32000 bytes per second with an offset of 250 ms gives 8000 bytes.
-                        int byte_rate = ((voice[0x1c] | (voice[0x1d] << 8)) | (voice[30] << 0x10)) | (voice[0x1f] << 0x18);
+                        int byte_rate = ((voice[28] | (voice[29] << 8)) | (voice[30] << 16)) | (voice[31] << 24);
                         // Multiplies before dividing so that short offsets are not truncated to
                         // zero; a large offset times a large byte rate can overflow int.
-                        int silence_size = (this.time_offset * byte_rate) / 0x3e8;
+                        int silence_size = (this.time_offset * byte_rate) / 1000;
                         // A new byte array is all zeros, which plays as silence for signed 16-bit
                         // PCM data.
                         byte[] silence = new byte[silence_size];
@@ -321,23 +321,23 @@ namespace WindowsFormsApplication1
                         int chunk_size = (voice.Length + silence_size) - 8;
                         voice[4] = (byte)(chunk_size & 0xff);
                         voice[5] = (byte)((chunk_size >> 8) & 0xff);
-                        voice[6] = (byte)((chunk_size >> 0x10) & 0xff);
-                        voice[7] = (byte)((chunk_size >> 0x18) & 0xff);
+                        voice[6] = (byte)((chunk_size >> 16) & 0xff);
+                        voice[7] = (byte)((chunk_size >> 24) & 0xff);
                         // Derives the data chunk size written at bytes 40..43 by subtracting a
                         // fixed 0x76 from the RIFF size. This assumes a fixed header layout in the
                         // service response.
                         chunk_size -= 0x76;
                         voice[40] = (byte)(chunk_size & 0xff);
-                        voice[0x29] = (byte)((chunk_size >> 8) & 0xff);
-                        voice[0x2a] = (byte)((chunk_size >> 0x10) & 0xff);
-                        voice[0x2b] = (byte)((chunk_size >> 0x18) & 0xff);
+                        voice[41] = (byte)((chunk_size >> 8) & 0xff);
+                        voice[42] = (byte)((chunk_size >> 16) & 0xff);
+                        voice[43] = (byte)((chunk_size >> 24) & 0xff);
                         FileStream stream = File.Create(file_path);
                         // The order of the writes matters: the 44-byte header first, then the
                         // silence, then the original samples, so the silence sits at the start of
                         // the audio.
-                        stream.Write(voice, 0, 0x2c);
+                        stream.Write(voice, 0, 44);
                         stream.Write(silence, 0, silence_size);
-                        stream.Write(voice, 0x2c, voice.Length - 0x2c);
+                        stream.Write(voice, 44, voice.Length - 44);
                         stream.Close();
                     }
                     else
@@ -346,7 +346,7 @@ namespace WindowsFormsApplication1
                     }
                     // A response of 1000 bytes or less is treated as a failed conversion, even
                     // though the file has already been written.
-                    if (voice.Length <= 0x3e8)
+                    if (voice.Length <= 1000)
                     {
                         MessageBox.Show("音声ファイル変換に失敗しました。", MESSAGE_HEADER);
                     }
