@@ -5,7 +5,6 @@ namespace WindowsFormsApplication1
     using System.Diagnostics;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Windows.Forms;
     using VoiceTextWebAPI.Client;
@@ -289,9 +288,9 @@ namespace WindowsFormsApplication1
             VoiceTextClient client = new VoiceTextClient
             {
                 APIKey = key,
-                Speaker = (Speaker)Enum.ToObject(typeof(Speaker), speaker),
-                Emotion = (Emotion)Enum.ToObject(typeof(Emotion), emotion),
-                EmotionLevel = (EmotionLevel)Enum.ToObject(typeof(EmotionLevel), level),
+                Speaker = (Speaker)speaker,
+                Emotion = (Emotion)emotion,
+                EmotionLevel = (EmotionLevel)level,
                 Volume = volume,
                 Speed = speed,
                 Pitch = pitch,
