@@ -438,18 +438,18 @@ namespace WindowsFormsApplication1
         {
             if(this.textKey.Text != "")
             { 
-                byte[] BuufferByte = Encoding.Default.GetBytes(this.textKey.Text);
-                File.WriteAllBytes(API_KEY_FILE, BuufferByte);
+                byte[] BufferByte = Encoding.Default.GetBytes(this.textKey.Text);
+                File.WriteAllBytes(API_KEY_FILE, BufferByte);
             }
             if (this.textPath.Text != "")
             {
-                byte[] BuufferByte = Encoding.Default.GetBytes(this.textPath.Text);
-                File.WriteAllBytes(RESULT_PATH_FILE, BuufferByte);
+                byte[] BufferByte = Encoding.Default.GetBytes(this.textPath.Text);
+                File.WriteAllBytes(RESULT_PATH_FILE, BufferByte);
             }
             if (this.textText.Text != "")
             {
-                byte[] BuufferByte = Encoding.Default.GetBytes(this.textText.Text);
-                File.WriteAllBytes(LAST_TEXT_FILE, BuufferByte);
+                byte[] BufferByte = Encoding.Default.GetBytes(this.textText.Text);
+                File.WriteAllBytes(LAST_TEXT_FILE, BufferByte);
             }
             // The speaker and emotion are saved from the fields as last set by a conversion or at
             // startup, not from the current radio buttons.
